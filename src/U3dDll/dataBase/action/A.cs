@@ -1,0 +1,9 @@
+using System.Xml;
+
+namespace U3dDll.dataBase.action
+{
+    public class A : UIActionBase
+    {
+        public A(XmlNode itemNote) : base(itemNote) { }
+    }
+}
