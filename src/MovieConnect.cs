@@ -14,7 +14,7 @@ public class MovieConnect{
 		start = conns[0];
 		end = conns[1];
 		if (conns.Length == 3) {
-			time = float.Parse(conns[2]);
+			time = float.Parse(conns[2], System.Globalization.CultureInfo.InvariantCulture);
 		}
 	}
 

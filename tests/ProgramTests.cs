@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using U3dDll.dataBase.action;
 using U3dDll.dataBase.pss;
@@ -66,7 +67,10 @@ public class ProgramTests
         P position = (P)positions[0], comment = (P)positions[1];
         Assert.Equal((1.5f, -2f, 0f, 0f), (position.x, position.y, comment.x, comment.y));
         Assert.Equal("a,b", new UIScroll(xml("<s fn='a,b' num='3'/>")).fn);
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
         MovieConnect timed = new MovieConnect("walk-run-2.5");
+        CultureInfo.CurrentCulture = culture;
         Assert.Equal(("walk", "run", 2.5f, 1f), (timed.start, timed.end, timed.time, new MovieConnect("walk-run").time));
         Assert.Null(TransformUtil.getChildByName(new GameObject("root").transform, "missing"));
     }
