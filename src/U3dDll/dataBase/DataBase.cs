@@ -10,13 +10,13 @@ namespace U3dDll.dataBase
         /// <summary>
         /// Sets each public field named by one of the node's attributes to that attribute's value.
         /// </summary>
-        public DataBase(XmlNode itemNote)
+        public DataBase(XmlNode itemNode)
         {
-            if (itemNote.Attributes == null)
+            if (itemNode.Attributes == null)
             {
                 return;
             }
-            foreach (XmlAttribute attribute in itemNote.Attributes)
+            foreach (XmlAttribute attribute in itemNode.Attributes)
             {
                 FieldInfo field = GetType().GetField(attribute.Name);
                 if (field != null)

@@ -4,6 +4,6 @@ namespace U3dDll.dataBase.action
 {
     public class A : UIActionBase
     {
-        public A(XmlNode itemNote) : base(itemNote) { }
+        public A(XmlNode itemNode) : base(itemNode) { }
     }
 }

@@ -12,6 +12,6 @@ namespace U3dDll.dataBase.action
         public string x;
         public string tn;
 
-        public UIActionBase(XmlNode itemNote) : base(itemNote) { }
+        public UIActionBase(XmlNode itemNode) : base(itemNode) { }
     }
 }

@@ -13,7 +13,7 @@ namespace U3dDll.dataBase.action
     {
         protected int _num;
 
-        public UIScroll(XmlNode itemNote) : base(itemNote)
+        public UIScroll(XmlNode itemNode) : base(itemNode)
         {
             
         }

@@ -7,6 +7,6 @@ namespace U3dDll.dataBase.pss
         public float x;
         public float y;
 
-        public P(XmlNode itemNote) : base(itemNote) { }
+        public P(XmlNode itemNode) : base(itemNode) { }
     }
 }

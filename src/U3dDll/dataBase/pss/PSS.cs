@@ -6,13 +6,13 @@ namespace U3dDll.dataBase.pss
     public class PSS:DataBase
     {
         public ArrayList postionArr;
-        public PSS(XmlNode itemNote):base(itemNote)
+        public PSS(XmlNode itemNode):base(itemNode)
         {
 
             postionArr = new ArrayList();
             // Every child node becomes one P entry, in document order; non-element children such
             // as comments are included too.
-            foreach (XmlNode node in itemNote)
+            foreach (XmlNode node in itemNode)
             {
                 postionArr.Add(new P(node));
             }
