@@ -65,7 +65,7 @@ public static class Example
         Console.WriteLine($"star {sprite(star).sprite?.name} playing {star.gameObject.GetComponent<Animation>().playing}, end logo's first child shown {endLogo.GetChild(0).gameObject.activeSelf}");
         Console.WriteLine($"digits {sprite(endLogo.GetChild(1)).sprite?.name}{sprite(endLogo.GetChild(2)).sprite?.name}, button colour {sprite(button).color}");
         Console.WriteLine($"sorting order {sprite(endLogo).sortingOrder} on background's children, {sprite(star).sortingOrder} below them");
-        foreach (P p in new PSS(xml("<pss><p x='120' y='40'/><p x='-3.5' y='8'/></pss>")).postionArr) Console.WriteLine($"position {p.x},{p.y}");
+        foreach (P p in new PSS(xml("<pss><p x='120' y='40'/><p x='-3.5' y='8'/></pss>")).positionArr) Console.WriteLine($"position {p.x},{p.y}");
         MovieConnect movie = new MovieConnect("walk-run-2.5");
         Console.WriteLine($"{movie.start} to {movie.end} in {movie.time}");
     }

@@ -63,7 +63,7 @@ public class ProgramTests
     [Fact]
     public void dataIsReadFromXml()
     {
-        var positions = new PSS(xml("<pss><p x='1.5' y='-2'/><!-- none --></pss>")).postionArr;
+        var positions = new PSS(xml("<pss><p x='1.5' y='-2'/><!-- none --></pss>")).positionArr;
         P position = (P)positions[0], comment = (P)positions[1];
         Assert.Equal((1.5f, -2f, 0f, 0f), (position.x, position.y, comment.x, comment.y));
         Assert.Equal("a,b", new UIScroll(xml("<s fn='a,b' num='3'/>")).fn);

@@ -5,16 +5,16 @@ namespace U3dDll.dataBase.pss
 {
     public class PSS:DataBase
     {
-        public ArrayList postionArr;
+        public ArrayList positionArr;
         public PSS(XmlNode itemNode):base(itemNode)
         {
 
-            postionArr = new ArrayList();
+            positionArr = new ArrayList();
             // Every child node becomes one P entry, in document order; non-element children such
             // as comments are included too.
             foreach (XmlNode node in itemNode)
             {
-                postionArr.Add(new P(node));
+                positionArr.Add(new P(node));
             }
 
 
