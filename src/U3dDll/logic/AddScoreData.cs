@@ -52,18 +52,18 @@ namespace U3dDll.logic
                     endLogo.GetChild(0).gameObject.SetActive(false);
                     // Random.Range with ints excludes the upper bound, so the score is 80–99 and
                     // always two digits, e.g. "87" shows sprites "8" and "7".
-                    string cores = Random.Range(80, 100).ToString();
-                    ChangeSprite(endLogo.GetChild(1), cores.Substring(0, 1));
-                    ChangeSprite(endLogo.GetChild(2), cores.Substring(1, 1));
+                    string score = Random.Range(80, 100).ToString();
+                    ChangeSprite(endLogo.GetChild(1), score.Substring(0, 1));
+                    ChangeSprite(endLogo.GetChild(2), score.Substring(1, 1));
                 }
                 else
                 {
                     ChangeSprite(star.GetChild(0), "Star_pic1");
                     endLogo.GetChild(0).gameObject.SetActive(false);
                     // Same two-digit display, here 60–79, for totals above 20.
-                    string cores = Random.Range(60, 80).ToString();
-                    ChangeSprite(endLogo.GetChild(1), cores.Substring(0, 1));
-                    ChangeSprite(endLogo.GetChild(2), cores.Substring(1, 1));
+                    string score = Random.Range(60, 80).ToString();
+                    ChangeSprite(endLogo.GetChild(1), score.Substring(0, 1));
+                    ChangeSprite(endLogo.GetChild(2), score.Substring(1, 1));
                 }
             }
         }
