@@ -18,9 +18,9 @@ public class welcomesound : MonoBehaviour {
 		// X is fixed at 400 and Y scales by aspect ratio, e.g. a 1920x1080 screen gives
 		// 400*1080/1920 = 225.
 		transform.position = new Vector3 (400f, 400f * Screen.height/Screen.width,0f);
-		StartCoroutine (WaitAnPrint (3));
+		StartCoroutine (WaitAndLoadLevel (3));
 	}
-	IEnumerator WaitAnPrint(float waitTime){
+	IEnumerator WaitAndLoadLevel(float waitTime){
 		yield return new WaitForSeconds(waitTime);
         Application.LoadLevel("1");
     }
