@@ -4,7 +4,7 @@ namespace U3dDll.game
 {
     public class GameConfig
     {
-        public static int getplayerIntData(string key)
+        public static int getPlayerIntData(string key)
         {
             return PlayerPrefs.GetInt(key);
         }

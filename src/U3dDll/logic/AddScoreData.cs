@@ -17,8 +17,8 @@ namespace U3dDll.logic
             foreach (var name in nameArr)
             {
                 Transform target = getTargetUI(obj, data, data.t.Substring(0, 2), name, name == "me");
-                int _total = GameConfig.getplayerIntData("pass");
-                int isNew = GameConfig.getplayerIntData("isPassNum");
+                int _total = GameConfig.getPlayerIntData("pass");
+                int isNew = GameConfig.getPlayerIntData("isPassNum");
                 Transform background = TransformUtil.getChildByName(obj.transform, "background");
                 // Relies on background's child order: index 3 is the button, 4 the end logo, 5 the
                 // star holder.
