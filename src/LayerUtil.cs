@@ -7,7 +7,7 @@ public class LayerUtil {
 	public static void setLayer(Transform tf, int layerIndex){
 		// Only direct children are touched; deeper descendants keep their sorting order.
 		foreach (Transform item in tf) {
-			SpriteRenderer sr = item.GetComponent ("SpriteRenderer") as SpriteRenderer;
+			SpriteRenderer sr = item.GetComponent<SpriteRenderer> ();
 			if (sr != null) {
 				sr.sortingOrder = layerIndex;
 			}

@@ -15,7 +15,7 @@ namespace UnityEngine
         public GameObject gameObject;
         public Transform transform => gameObject.transform;
         public string name => gameObject.name;
-        public Component GetComponent(string typeName) => gameObject.GetComponent(typeName);
+        public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
         public override string ToString() => name + " (" + GetType().FullName + ")";
     }
 
@@ -42,7 +42,6 @@ namespace UnityEngine
 
         public void SetActive(bool value) => activeSelf = value;
         public T GetComponent<T>() where T : Component => components.OfType<T>().FirstOrDefault();
-        public Component GetComponent(string typeName) => components.FirstOrDefault(c => c.GetType().Name == typeName);
         public T AddComponent<T>() where T : Component, new() => (T)add(new T());
         public Component AddComponent(string className) => add((Component)Activator.CreateInstance(Type.GetType(className + ", Program", true)));
 
